@@ -83,9 +83,12 @@ namespace UnityEngine
             frame++;
             Time.deltaTime = milliseconds / 1000f;
             var active = Scripts().Where(s => s.gameObject.activeSelf).ToList();
-            foreach (var script in active.Where(s => started.Add(s)))
+            foreach (var script in active)
             {
-                Call(script, "Start");
+                if (started.Add(script))
+                {
+                    Call(script, "Start");
+                }
             }
             foreach (var script in active)
             {
