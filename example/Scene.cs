@@ -40,7 +40,7 @@ public static class Scene
 
     public static T Script<T>() where T : MonoBehaviour
     {
-        return PlayerLoop.Scripts().OfType<T>().First();
+        return (T)Find(typeof(T).Name);
     }
 
     /// <summary>

@@ -18,9 +18,18 @@ namespace UnityEngine
             PlayerLoop.Resume(this, routine);
         }
 
+        /// <summary>
+        /// Calls the method by name once the delay has passed, as a coroutine would.
+        /// </summary>
         public void Invoke(string methodName, float time)
         {
-            PlayerLoop.invokes.Add((this, methodName, PlayerLoop.now + WaitForSeconds.Milliseconds(time), PlayerLoop.frame));
+            StartCoroutine(Delay(methodName, time));
+        }
+
+        IEnumerator Delay(string methodName, float time)
+        {
+            yield return new WaitForSeconds(time);
+            PlayerLoop.Call(this, methodName);
         }
     }
 
@@ -30,12 +39,7 @@ namespace UnityEngine
 
         public WaitForSeconds(float seconds)
         {
-            milliseconds = Milliseconds(seconds);
-        }
-
-        internal static long Milliseconds(float seconds)
-        {
-            return (long)Math.Round(seconds * 1000.0);
+            milliseconds = (long)Math.Round(seconds * 1000.0);
         }
     }
 
@@ -50,11 +54,10 @@ namespace UnityEngine
     public static class PlayerLoop
     {
         internal static readonly List<GameObject> objects = new List<GameObject>();
-        internal static readonly List<(MonoBehaviour owner, string method, long due, long frame)> invokes = new List<(MonoBehaviour, string, long, long)>();
         static readonly List<(MonoBehaviour owner, IEnumerator routine, long due, long frame)> routines = new List<(MonoBehaviour, IEnumerator, long, long)>();
         static readonly HashSet<MonoBehaviour> started = new HashSet<MonoBehaviour>();
-        internal static long now;
-        internal static long frame;
+        static long now;
+        static long frame;
 
         /// <summary>
         /// Empties the scene and sets the clock back to 0.
@@ -62,7 +65,6 @@ namespace UnityEngine
         public static void Clear()
         {
             objects.Clear();
-            invokes.Clear();
             routines.Clear();
             started.Clear();
             now = 0;
@@ -75,7 +77,7 @@ namespace UnityEngine
 
         /// <summary>
         /// One frame, milliseconds after the last: Start where it has not run, Update, then the
-        /// Invokes and coroutines that are due. What was scheduled in this frame waits for the next.
+        /// coroutines (and Invokes) that are due. What was scheduled in this frame waits for the next.
         /// </summary>
         public static void Frame(int milliseconds)
         {
@@ -93,11 +95,6 @@ namespace UnityEngine
             foreach (var script in active)
             {
                 Call(script, "Update");
-            }
-            foreach (var invoke in invokes.Where(i => i.due <= now && i.frame < frame).ToList())
-            {
-                invokes.Remove(invoke);
-                Call(invoke.owner, invoke.method);
             }
             foreach (var routine in routines.Where(r => r.due <= now && r.frame < frame).ToList())
             {
