@@ -116,9 +116,8 @@ public class Ads : MonoBehaviour
                 else if (ads5 == 1)
                 {
                     ads5 -= 1;
-                    // Assigns rather than adds, so the most recently unlocked tier wins: unlocking
-                    // this tier after a higher one lowers the tap value back to 2.
-                    Game.bonusClick = 2;
+                    // Keeps a higher bonus already unlocked by another tier.
+                    Game.bonusClick = System.Math.Max(Game.bonusClick, 2);
                     checkAds5 = 1;
                     Ads5Obj.SetActive(false);
                 }
@@ -154,8 +153,8 @@ public class Ads : MonoBehaviour
                 else if (ads10 == 1)
                 {
                     ads10 -= 1;
-                    // Replaces any earlier bonus with 3 per tap after 10 finished videos.
-                    Game.bonusClick = 3;
+                    // Raises the bonus to 3 per tap after 10 finished videos, unless it is higher.
+                    Game.bonusClick = System.Math.Max(Game.bonusClick, 3);
                     checkAds10 = 1;
                     Ads10Obj.SetActive(false);
                 }
@@ -191,8 +190,8 @@ public class Ads : MonoBehaviour
                 else if (ads15 == 1)
                 {
                     ads15 -= 1;
-                    // Replaces any earlier bonus with 4 per tap after 15 finished videos.
-                    Game.bonusClick = 4;
+                    // Raises the bonus to 4 per tap after 15 finished videos, unless it is higher.
+                    Game.bonusClick = System.Math.Max(Game.bonusClick, 4);
                     checkAds15 = 1;
                     Ads15Obj.SetActive(false);
                 }
@@ -229,8 +228,8 @@ public class Ads : MonoBehaviour
                 else if (ads20 == 1)
                 {
                     ads20 -= 1;
-                    // Replaces any earlier bonus with 5 per tap after 20 finished videos.
-                    Game.bonusClick = 5;
+                    // Raises the bonus to 5 per tap after 20 finished videos, unless it is higher.
+                    Game.bonusClick = System.Math.Max(Game.bonusClick, 5);
                     checkAds20 = 1;
                     Ads20Obj.SetActive(false);
                 }
@@ -266,8 +265,8 @@ public class Ads : MonoBehaviour
                 else if (ads30 == 1)
                 {
                     ads30 -= 1;
-                    // Replaces any earlier bonus with 10 per tap after 30 finished videos.
-                    Game.bonusClick = 10;
+                    // Raises the bonus to 10 per tap after 30 finished videos, unless it is higher.
+                    Game.bonusClick = System.Math.Max(Game.bonusClick, 10);
                     checkAds30 = 1;
                     Ads30Obj.SetActive(false);
                 }

@@ -171,8 +171,8 @@ public class Offices : MonoBehaviour {
     }
 
     /// <summary>
-    /// Affordability is checked only here, before the confirm panel. buyBttn charges without
-    /// checking again, so money spent while the panel is open can push the balance negative.
+    /// Affordability is checked here, before the confirm panel, and again in buyBttn, since money
+    /// may be spent while the panel is open.
     /// </summary>
     public void buyO1() { if (Game.money >= costO1 && checkO1 == 0) { ID = 1; Invoke("YesOrNo", 0f); }
         // This runs even on the tap that opens the confirm panel, but it has no effect then
@@ -226,18 +226,18 @@ public class Offices : MonoBehaviour {
     /// one.
     /// </summary>
     public void buyBttn() {
-        if (ID == 1) { checkO1 = 1; lease = 100; Game.money -= costO1; ID = 0; IDOffice = 1; workAuth = 10; OfficeSprite.sprite = Office1; ConfirmPanel.SetActive(false); }
-        if (ID == 2) { checkO2 = 1; lease = 200; Game.money -= costO2; ID = 0; IDOffice = 2; workAuth = 15; OfficeSprite.sprite = Office2; ConfirmPanel.SetActive(false); }
-        if (ID == 3) { checkO3 = 1; lease = 300; Game.money -= costO3; ID = 0; IDOffice = 3; workAuth = 20; OfficeSprite.sprite = Office3; ConfirmPanel.SetActive(false); }
-        if (ID == 4) { checkO4 = 1; lease = 400; Game.money -= costO4; ID = 0; IDOffice = 4; workAuth = 25; OfficeSprite.sprite = Office4; ConfirmPanel.SetActive(false); }
-        if (ID == 5) { checkO5 = 1; lease = 500; Game.money -= costO5; ID = 0; IDOffice = 5; workAuth = 30; OfficeSprite.sprite = Office5; ConfirmPanel.SetActive(false); }
-        if (ID == 6) { checkO6 = 1; lease = 600; Game.money -= costO6; ID = 0; IDOffice = 6; workAuth = 35; OfficeSprite.sprite = Office6; ConfirmPanel.SetActive(false); }
-        if (ID == 7) { checkO7 = 1; lease = 700; Game.money -= costO7; ID = 0; IDOffice = 7; workAuth = 40; OfficeSprite.sprite = Office7; ConfirmPanel.SetActive(false); }
-        if (ID == 8) { checkO8 = 1; lease = 800; Game.money -= costO8; ID = 0; IDOffice = 8; workAuth = 45; OfficeSprite.sprite = Office8; ConfirmPanel.SetActive(false); }
-        if (ID == 9) { checkO9 = 1; lease = 900; Game.money -= costO9; ID = 0; IDOffice = 9; workAuth = 50; OfficeSprite.sprite = Office9; ConfirmPanel.SetActive(false); }
-        if (ID == 10) { checkO10 = 1; lease = 1000; Game.money -= costO10; ID = 0; IDOffice = 10; workAuth = 55; OfficeSprite.sprite = Office10; ConfirmPanel.SetActive(false); }
-        if (ID == 11) { checkO11 = 1; lease = 1100; Game.money -= costO11; ID = 0; IDOffice = 11; workAuth = 60; OfficeSprite.sprite = Office11; ConfirmPanel.SetActive(false); }
-        if (ID == 12) { checkO12 = 1; lease = 1200; Game.money -= costO12; ID = 0; IDOffice = 12; workAuth = 65; OfficeSprite.sprite = Office12; ConfirmPanel.SetActive(false); }
+        if (ID == 1 && Game.money >= costO1) { checkO1 = 1; lease = 100; Game.money -= costO1; ID = 0; IDOffice = 1; workAuth = 10; OfficeSprite.sprite = Office1; ConfirmPanel.SetActive(false); }
+        if (ID == 2 && Game.money >= costO2) { checkO2 = 1; lease = 200; Game.money -= costO2; ID = 0; IDOffice = 2; workAuth = 15; OfficeSprite.sprite = Office2; ConfirmPanel.SetActive(false); }
+        if (ID == 3 && Game.money >= costO3) { checkO3 = 1; lease = 300; Game.money -= costO3; ID = 0; IDOffice = 3; workAuth = 20; OfficeSprite.sprite = Office3; ConfirmPanel.SetActive(false); }
+        if (ID == 4 && Game.money >= costO4) { checkO4 = 1; lease = 400; Game.money -= costO4; ID = 0; IDOffice = 4; workAuth = 25; OfficeSprite.sprite = Office4; ConfirmPanel.SetActive(false); }
+        if (ID == 5 && Game.money >= costO5) { checkO5 = 1; lease = 500; Game.money -= costO5; ID = 0; IDOffice = 5; workAuth = 30; OfficeSprite.sprite = Office5; ConfirmPanel.SetActive(false); }
+        if (ID == 6 && Game.money >= costO6) { checkO6 = 1; lease = 600; Game.money -= costO6; ID = 0; IDOffice = 6; workAuth = 35; OfficeSprite.sprite = Office6; ConfirmPanel.SetActive(false); }
+        if (ID == 7 && Game.money >= costO7) { checkO7 = 1; lease = 700; Game.money -= costO7; ID = 0; IDOffice = 7; workAuth = 40; OfficeSprite.sprite = Office7; ConfirmPanel.SetActive(false); }
+        if (ID == 8 && Game.money >= costO8) { checkO8 = 1; lease = 800; Game.money -= costO8; ID = 0; IDOffice = 8; workAuth = 45; OfficeSprite.sprite = Office8; ConfirmPanel.SetActive(false); }
+        if (ID == 9 && Game.money >= costO9) { checkO9 = 1; lease = 900; Game.money -= costO9; ID = 0; IDOffice = 9; workAuth = 50; OfficeSprite.sprite = Office9; ConfirmPanel.SetActive(false); }
+        if (ID == 10 && Game.money >= costO10) { checkO10 = 1; lease = 1000; Game.money -= costO10; ID = 0; IDOffice = 10; workAuth = 55; OfficeSprite.sprite = Office10; ConfirmPanel.SetActive(false); }
+        if (ID == 11 && Game.money >= costO11) { checkO11 = 1; lease = 1100; Game.money -= costO11; ID = 0; IDOffice = 11; workAuth = 60; OfficeSprite.sprite = Office11; ConfirmPanel.SetActive(false); }
+        if (ID == 12 && Game.money >= costO12) { checkO12 = 1; lease = 1200; Game.money -= costO12; ID = 0; IDOffice = 12; workAuth = 65; OfficeSprite.sprite = Office12; ConfirmPanel.SetActive(false); }
 
     }
     /// <summary>

@@ -236,10 +236,10 @@ public class SaveSystem : MonoBehaviour
         sv.costO11 = Offices.costO11;
         sv.costO12 = Offices.costO12;
 
-        // SetString only updates the stored value. On most platforms Unity writes PlayerPrefs to
-        // disk on quit, so a pause followed by the process being killed may lose this write unless
-        // PlayerPrefs.Save is called.
+        // SetString only updates the stored value; Save writes it to disk now, since a paused
+        // game may be killed without a quit.
         PlayerPrefs.SetString("Save", JsonUtility.ToJson(sv));
+        PlayerPrefs.Save();
     }
 
     //Сохраняет данные, при выходе из игры

@@ -117,6 +117,7 @@ namespace UnityEngine
             {
                 Call(script, "OnApplicationQuit");
             }
+            PlayerPrefs.Save();
         }
 
         internal static void Resume(MonoBehaviour owner, IEnumerator routine)

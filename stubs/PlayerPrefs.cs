@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine's PlayerPrefs, kept in a JSON file, and JsonUtility, through
-// System.Text.Json over public fields.
+// Stand-in for the Unity engine's PlayerPrefs, kept in memory and written to a JSON file on Save
+// and on quit, and JsonUtility, through System.Text.Json over public fields.
 using System.Collections.Generic;
 using System.IO;
 using System.Text.Json;
@@ -8,14 +8,21 @@ namespace UnityEngine
 {
     public static class PlayerPrefs
     {
-        /// <summary>
-        /// The JSON file that holds the keys; the start sets it.
-        /// </summary>
-        public static string file = "PlayerPrefs.json";
+        static string path = "PlayerPrefs.json";
+        static Dictionary<string, string> keys;
 
+        /// <summary>
+        /// The JSON file that holds the keys; the start sets it, and the keys are read from it anew.
+        /// </summary>
+        public static string file { get => path; set { path = value; keys = null; } }
+
+        /// <summary>
+        /// The keys in memory, as the engine holds them: SetString changes them there, and only Save
+        /// or the quit writes them to the file.
+        /// </summary>
         static Dictionary<string, string> Read()
         {
-            return File.Exists(file) ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(file)) : new Dictionary<string, string>();
+            return keys ??= File.Exists(path) ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(path)) : new Dictionary<string, string>();
         }
 
         public static bool HasKey(string key)
@@ -30,9 +37,12 @@ namespace UnityEngine
 
         public static void SetString(string key, string value)
         {
-            var keys = Read();
-            keys[key] = value;
-            File.WriteAllText(file, JsonSerializer.Serialize(keys));
+            Read()[key] = value;
+        }
+
+        public static void Save()
+        {
+            File.WriteAllText(path, JsonSerializer.Serialize(Read()));
         }
     }
 

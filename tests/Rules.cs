@@ -99,6 +99,8 @@ public class Rules : Play
         Assert.True(ads.Ads10Obj.activeSelf);
         Run("Ads.Unlock10ads");
         Assert.Equal((0, 3, 1), (Ads.ads10, Game.bonusClick, Ads.checkAds10));
+        Run("Ads.Unlock5ads", 5);
+        Assert.Equal((3, 1), (Game.bonusClick, Ads.checkAds5));
     }
 
     [Fact]
@@ -127,6 +129,7 @@ public class Rules : Play
     public void SaveFromOlderGameLoadsDefaultsForMissingFields()
     {
         PlayerPrefs.SetString("Save", "{\"money\":5,\"rank\":3}");
+        PlayerPrefs.Save();
         Load();
         Assert.Equal((6, 3), (Game.money, Game.rank));
         Assert.Equal((1, 100, 1, 500), (Game.salary, Upgrades.costUpd, Game.bonusClick, Offices.needExpAuth));
