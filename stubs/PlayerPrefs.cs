@@ -8,13 +8,12 @@ namespace UnityEngine
 {
     public static class PlayerPrefs
     {
-        static string path = "PlayerPrefs.json";
         static Dictionary<string, string> keys;
 
         /// <summary>
         /// The JSON file that holds the keys; the start sets it, and the keys are read from it anew.
         /// </summary>
-        public static string file { get => path; set { path = value; keys = null; } }
+        public static string file { get; set { field = value; keys = null; } } = "PlayerPrefs.json";
 
         /// <summary>
         /// The keys in memory, as the engine holds them: SetString changes them there, and only Save
@@ -22,7 +21,7 @@ namespace UnityEngine
         /// </summary>
         static Dictionary<string, string> Read()
         {
-            return keys ??= File.Exists(path) ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(path)) : new Dictionary<string, string>();
+            return keys ??= File.Exists(file) ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(file)) : new Dictionary<string, string>();
         }
 
         public static bool HasKey(string key)
@@ -42,7 +41,7 @@ namespace UnityEngine
 
         public static void Save()
         {
-            File.WriteAllText(path, JsonSerializer.Serialize(Read()));
+            File.WriteAllText(file, JsonSerializer.Serialize(Read()));
         }
     }
 
