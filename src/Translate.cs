@@ -94,7 +94,7 @@ public class Translate : MonoBehaviour {
 			CongText.text = "Поздравляем! Вы были повышены в должности.";
 			ChangeText.text = "Обменять";
 
-			// Upgrade prices go up by 5 for every group of three: 5 for 1 to 3, 10 for 4 to 6, 15
+			// Skin prices go up by 5 for every group of three: 5 for 1 to 3, 10 for 4 to 6, 15
 			// for 7 to 9, and 20 for 10 to 12.
 			Cost1Text.text = "Цена: 5";
 			Cost2Text.text = "Цена: 5";
